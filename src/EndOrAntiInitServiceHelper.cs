@@ -19,9 +19,7 @@ namespace Kingdee.K3.FIN.GL.ServiceHelper
         /// <returns></returns>
         public static IOperationResult Start(Context ctx, EndOrAntiInitParameters jsonParameters)
         {
-            // The ServiceFactory is fully qualified here because Kingdee.K3.FIN.Contracts is also
-            // imported and may supply a type with the same name.
-            IEndOrAntiInitService service = Kingdee.K3.FIN.GL.Contracts.ServiceFactory.GetService<IEndOrAntiInitService>(ctx);
+            IEndOrAntiInitService service = ServiceFactory.GetService<IEndOrAntiInitService>(ctx);
             try
             {
                 // The summary asks for this to run after validation, and that validation is not
@@ -30,7 +28,7 @@ namespace Kingdee.K3.FIN.GL.ServiceHelper
             }
             finally
             {
-                Kingdee.K3.FIN.GL.Contracts.ServiceFactory.CloseService(service);
+                ServiceFactory.CloseService(service);
             }
         }
     }

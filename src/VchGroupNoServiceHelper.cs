@@ -41,16 +41,15 @@ namespace Kingdee.K3.FIN.GL.ServiceHelper
         }
 
         /// <summary>
-        /// VoucherIds is accepted but never forwarded; the service always receives null in that
-        /// position, so a caller's ids have no effect through this overload. The other defaults are
-        /// forwarded: table name "T_GL_VOUCHER", book id 0, year 0, period 0.
+        /// The defaults are forwarded as given: table name "T_GL_VOUCHER", book id 0, year 0,
+        /// period 0, and no voucher ids.
         /// </summary>
         public static string GetBrokenVchGroupNo(Context ctx, string tableName = "T_GL_VOUCHER", long bookID = 0L, int year = 0, int period = 0, string[] VoucherIds = null)
         {
             IVchGroupNoService service = ServiceFactory.GetService<IVchGroupNoService>(ctx);
             try
             {
-                return service.GetBrokenVchGroupNo(ctx, tableName, bookID, year, period, null);
+                return service.GetBrokenVchGroupNo(ctx, tableName, bookID, year, period, VoucherIds);
             }
             finally
             {
