@@ -1,0 +1,65 @@
+using System;
+using System.Collections.Generic;
+using Kingdee.BOS;
+using Kingdee.BOS.Core.DynamicForm;
+using Kingdee.BOS.Orm.DataEntity;
+using Kingdee.BOS.Util;
+using Kingdee.K3.FIN.GL.Common.Core;
+using Kingdee.K3.FIN.GL.Contracts;
+using Stubs;
+using Xunit;
+
+namespace Kingdee.K3.FIN.GL.ServiceHelper.Tests
+{
+    /// <summary>The duplicate-close guard: a book is marked in the platform cache while it closes.</summary>
+    public class ClosingAccountTests
+    {
+        private readonly Context ctx = Job.NewContext();
+
+        private List<long> Marked()
+        {
+            return CacheUtil.GetCache(ctx.DBId, "GL", "CurrentClosingBookList") as List<long>;
+        }
+
+        [Fact]
+        public void ABookThatIsClosingIsRefusedAndKeepsItsMark()
+        {
+            CacheUtil.SetCache(ctx.DBId, "GL", "CurrentClosingBookList", new List<long> { 7, 8 });
+            ApplicationServer.Answer<IGLCommonService>(ctx.DBId, "LoadObject", args =>
+            {
+                DynamicObject book = new DynamicObject();
+                book["Number"] = "BOOK-" + args[2];
+                return book;
+            });
+
+            IOperationResult result = ClosingAccountServiceHelper.ClosingAccount(ctx, 7, new CloseBookCheckParams());
+
+            Assert.False(result.IsSuccess);
+            Assert.Contains("BOOK-7", Assert.Single(result.ValidationErrors).Message);
+            Assert.DoesNotContain(ApplicationServer.Log(ctx.DBId), call => call.Member == "ClosingAccount");
+            Assert.Equal(new List<long> { 7, 8 }, Marked());
+        }
+
+        [Fact]
+        public void ABookIsMarkedOnlyWhileItsCloseRuns()
+        {
+            CacheUtil.SetCache(ctx.DBId, "GL", "CurrentClosingBookList", new List<long> { 8 });
+            OperationResult closed = new OperationResult();
+            List<long> markedDuringClose = null;
+            ApplicationServer.Answer<IClosingAccountService>(ctx.DBId, "ClosingAccount", args =>
+            {
+                markedDuringClose = new List<long>(Marked());
+                return closed;
+            });
+
+            Assert.Same(closed, ClosingAccountServiceHelper.ClosingAccount(ctx, 7, new CloseBookCheckParams()));
+            Assert.Equal(new List<long> { 8, 7 }, markedDuringClose);
+            Assert.Equal(new List<long> { 8 }, Marked());
+
+            ApplicationServer.Answer<IClosingAccountService>(ctx.DBId, "ClosingAccount", args => throw new TimeoutException());
+            Assert.Throws<TimeoutException>(() => ClosingAccountServiceHelper.ClosingAccount(ctx, 7, new CloseBookCheckParams()));
+            Assert.Equal(new List<long> { 8 }, Marked());
+            Assert.All(ApplicationServer.Log(ctx.DBId), call => Assert.True(call.Closed));
+        }
+    }
+}
