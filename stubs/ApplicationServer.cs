@@ -13,16 +13,18 @@ namespace Stubs
 {
     public class ApplicationServer : DispatchProxy, IDisposable
     {
-        /// <summary>One call that reached the server; Closed turns true when its service is closed.</summary>
+        /// <summary>One call that reached the server; Closed tells whether its service is closed.</summary>
         public class Call
         {
-            public string Contract { get; set; }
+            internal ApplicationServer Service { get; set; }
+
+            public string Contract { get { return Service.contract; } }
 
             public string Member { get; set; }
 
             public object[] Args { get; set; }
 
-            public bool Closed { get; set; }
+            public bool Closed { get { return Service.closed; } }
         }
 
         private static readonly ConcurrentDictionary<string, List<Call>> logs = new ConcurrentDictionary<string, List<Call>>();
@@ -30,7 +32,7 @@ namespace Stubs
 
         private string dbId;
         private string contract;
-        private readonly List<Call> calls = new List<Call>();
+        private volatile bool closed;
 
         /// <summary>The service T of the data centre that ctx is logged on to.</summary>
         public static T GetService<T>(Context ctx)
@@ -54,7 +56,7 @@ namespace Stubs
         /// <summary>The calls made in a data centre, in order.</summary>
         public static List<Call> Log(string dbId)
         {
-            List<Call> log = logs.GetOrAdd(dbId, _ => new List<Call>());
+            List<Call> log = LogOf(dbId);
             lock (log)
             {
                 return log.ToList();
@@ -63,12 +65,11 @@ namespace Stubs
 
         protected override object Invoke(MethodInfo targetMethod, object[] args)
         {
-            Call call = new Call { Contract = contract, Member = targetMethod.Name, Args = (object[])args.Clone() };
-            List<Call> log = logs.GetOrAdd(dbId, _ => new List<Call>());
+            Call call = new Call { Service = this, Member = targetMethod.Name, Args = (object[])args.Clone() };
+            List<Call> log = LogOf(dbId);
             lock (log)
             {
                 log.Add(call);
-                calls.Add(call);
             }
             if (answers.TryGetValue(Tuple.Create(dbId, contract, targetMethod.Name), out Func<object[], object> answer))
             {
@@ -80,10 +81,12 @@ namespace Stubs
 
         public void Dispose()
         {
-            lock (logs.GetOrAdd(dbId, _ => new List<Call>()))
-            {
-                calls.ForEach(call => call.Closed = true);
-            }
+            closed = true;
+        }
+
+        private static List<Call> LogOf(string dbId)
+        {
+            return logs.GetOrAdd(dbId, _ => new List<Call>());
         }
     }
 }
