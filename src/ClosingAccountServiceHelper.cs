@@ -17,6 +17,9 @@ namespace Kingdee.K3.FIN.GL.ServiceHelper
     /// </summary>
     public static class ClosingAccountServiceHelper
     {
+        // Guards the read, check, add and write of the cached list of books that are closing.
+        private static readonly object closingBookListLock = new object();
+
         /// <summary>
         /// 获取试算平衡数据源
         /// </summary>
@@ -81,48 +84,51 @@ namespace Kingdee.K3.FIN.GL.ServiceHelper
             IClosingAccountService service = ServiceFactory.GetService<IClosingAccountService>(ctx);
             try
             {
-                //如果账簿正在结账，则提示不允许重复结账
-                object objValue = CacheUtil.GetCache(ctx.DBId, "GL", cacheTableName);
-                // The type check guards against the key holding a value that is not a List<long>.
-                // In that case the value is ignored and a new list is used instead.
-                if (null != objValue && objValue is List<long>)
+                lock (closingBookListLock)
                 {
-                    acctBookIDs = objValue as List<long>;
-                    //如果该账簿正在结账，则返回失败结果
-                    if (acctBookIDs.Contains(acctBookId))
+                    //如果账簿正在结账，则提示不允许重复结账
+                    object objValue = CacheUtil.GetCache(ctx.DBId, "GL", cacheTableName);
+                    // The type check guards against the key holding a value that is not a List<long>.
+                    // In that case the value is ignored and a new list is used instead.
+                    if (null != objValue && objValue is List<long>)
                     {
-                        // The book is loaded only to show its Number in the message. If the load
-                        // returns null, the indexer throws.
-                        DynamicObject objAcctBook = GLCommonServiceHelper.LoadObject(ctx, "BD_AccountBook", acctBookId);
-                        string msg = string.Format(ResManager.LoadKDString("账簿【{0}】的结账任务正在后台执行，请不要重复结账!", "0034856000022149", SubSystemType.FIN), objAcctBook["Number"].ToString());
-                        OperationResult result = new OperationResult();
-                        ValidationErrorInfo errorInfo = new ValidationErrorInfo(
-                            "",
-                            "",
-                            0,
-                            0,
-                            "GL",
-                            msg,
-                            ResManager.LoadKDString("重复结账检查", "0034856000022150", SubSystemType.FIN), ErrorLevel.Error);
-                        // The duplicate is reported as a failed OperationResult with a validation
-                        // error, not as an exception. No service work is done in this case.
-                        result.IsSuccess = false;
-                        result.ValidationErrors.Add(errorInfo);
-                        return result;
+                        acctBookIDs = objValue as List<long>;
+                        //如果该账簿正在结账，则返回失败结果
+                        if (acctBookIDs.Contains(acctBookId))
+                        {
+                            // The book is loaded only to show its Number in the message. If the load
+                            // returns null, the indexer throws.
+                            DynamicObject objAcctBook = GLCommonServiceHelper.LoadObject(ctx, "BD_AccountBook", acctBookId);
+                            string msg = string.Format(ResManager.LoadKDString("账簿【{0}】的结账任务正在后台执行，请不要重复结账!", "0034856000022149", SubSystemType.FIN), objAcctBook["Number"].ToString());
+                            OperationResult result = new OperationResult();
+                            ValidationErrorInfo errorInfo = new ValidationErrorInfo(
+                                "",
+                                "",
+                                0,
+                                0,
+                                "GL",
+                                msg,
+                                ResManager.LoadKDString("重复结账检查", "0034856000022150", SubSystemType.FIN), ErrorLevel.Error);
+                            // The duplicate is reported as a failed OperationResult with a validation
+                            // error, not as an exception. No service work is done in this case.
+                            result.IsSuccess = false;
+                            result.ValidationErrors.Add(errorInfo);
+                            return result;
+                        }
                     }
+                    if (null == acctBookIDs)
+                    {
+                        acctBookIDs = new List<long>();
+                    }
+                    // The book is added to the shared cached list before the long-running close
+                    // starts. This marks it as busy for any concurrent call.
+                    acctBookIDs.Add(acctBookId);
+                    // The entry is cleared and then set again to store the list. The read, check, add
+                    // and write steps run under one lock, so two concurrent calls cannot both pass.
+                    CacheUtil.ClearCache(ctx.DBId, "GL", cacheTableName);
+                    CacheUtil.SetCache(ctx.DBId, "GL", cacheTableName, acctBookIDs);
+                    flag = true;
                 }
-                if (null == acctBookIDs)
-                {
-                    acctBookIDs = new List<long>();
-                }
-                // The book is added to the shared cached list before the long-running close
-                // starts. This marks it as busy for any concurrent call.
-                acctBookIDs.Add(acctBookId);
-                // The entry is cleared and then set again to store the list. The read, add and
-                // write steps are not atomic, so two concurrent calls can both pass the check.
-                CacheUtil.ClearCache(ctx.DBId, "GL", cacheTableName);
-                CacheUtil.SetCache(ctx.DBId, "GL", cacheTableName, acctBookIDs);
-                flag = true;
 
                 // The close runs only after the book is registered. Its result is returned after
                 // the finally block has removed the book again.
@@ -132,19 +138,22 @@ namespace Kingdee.K3.FIN.GL.ServiceHelper
             {
                 if (flag)
                 {
-                    // The cache is read again at release time instead of reusing the local list,
-                    // because other calls may have changed the entry in the meantime.
-                    object objValue = CacheUtil.GetCache(ctx.DBId, "GL", cacheTableName);
-                    if (null != objValue && objValue is List<long>)
+                    lock (closingBookListLock)
                     {
-                        acctBookIDs = objValue as List<long>;
-                        if (acctBookIDs.Contains(acctBookId))
+                        // The cache is read again at release time instead of reusing the local list,
+                        // because other calls may have changed the entry in the meantime.
+                        object objValue = CacheUtil.GetCache(ctx.DBId, "GL", cacheTableName);
+                        if (null != objValue && objValue is List<long>)
                         {
-                            // Only this book is removed. Other books still closing stay in the
-                            // list.
-                            acctBookIDs.Remove(acctBookId);
-                            CacheUtil.ClearCache(ctx.DBId, "GL", cacheTableName);
-                            CacheUtil.SetCache(ctx.DBId, "GL", cacheTableName, acctBookIDs);
+                            acctBookIDs = objValue as List<long>;
+                            if (acctBookIDs.Contains(acctBookId))
+                            {
+                                // Only this book is removed. Other books still closing stay in the
+                                // list.
+                                acctBookIDs.Remove(acctBookId);
+                                CacheUtil.ClearCache(ctx.DBId, "GL", cacheTableName);
+                                CacheUtil.SetCache(ctx.DBId, "GL", cacheTableName, acctBookIDs);
+                            }
                         }
                     }
                 }

@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
+using System.Threading;
 using Kingdee.BOS;
 using Kingdee.BOS.Core.DynamicForm;
 using Kingdee.BOS.Orm.DataEntity;
@@ -60,6 +62,43 @@ namespace Kingdee.K3.FIN.GL.ServiceHelper.Tests
             Assert.Throws<TimeoutException>(() => ClosingAccountServiceHelper.ClosingAccount(ctx, 7, new CloseBookCheckParams()));
             Assert.Equal(new List<long> { 8 }, Marked());
             Assert.All(ApplicationServer.Log(ctx.DBId), call => Assert.True(call.Closed));
+        }
+
+        [Fact]
+        public void ConcurrentClosesRunEachBookOnceAndLoseNoMark()
+        {
+            for (int round = 0; round < 20; round++)
+            {
+                Context roundCtx = Job.NewContext();
+                CountdownEvent started = new CountdownEvent(16);
+                ManualResetEventSlim release = new ManualResetEventSlim();
+                Barrier barrier = new Barrier(16);
+                ApplicationServer.Answer<IGLCommonService>(roundCtx.DBId, "LoadObject", args => new DynamicObject { ["Number"] = "BOOK" });
+                ApplicationServer.Answer<IClosingAccountService>(roundCtx.DBId, "ClosingAccount", args =>
+                {
+                    started.Signal();
+                    release.Wait(TimeSpan.FromSeconds(10));
+                    return new OperationResult();
+                });
+                List<Thread> threads = Enumerable.Range(0, 16).Select(i => new Thread(() =>
+                {
+                    barrier.SignalAndWait();
+                    if (!ClosingAccountServiceHelper.ClosingAccount(roundCtx, i % 8, new CloseBookCheckParams()).IsSuccess)
+                    {
+                        started.Signal();
+                    }
+                })).ToList();
+                threads.ForEach(thread => thread.Start());
+
+                Assert.True(started.Wait(TimeSpan.FromSeconds(10)));
+                List<long> marked = new List<long>(CacheUtil.GetCache(roundCtx.DBId, "GL", "CurrentClosingBookList") as List<long>);
+                release.Set();
+                threads.ForEach(thread => thread.Join());
+
+                Assert.Equal(Enumerable.Range(0, 8).Select(i => (long)i), marked.OrderBy(id => id));
+                Assert.Equal(8, ApplicationServer.Log(roundCtx.DBId).Count(call => call.Member == "ClosingAccount"));
+                Assert.Empty(CacheUtil.GetCache(roundCtx.DBId, "GL", "CurrentClosingBookList") as List<long>);
+            }
         }
     }
 }
