@@ -10,8 +10,7 @@ using System.Data;
 namespace Kingdee.K3.FIN.GL.ServiceHelper
 {
     /// <summary>
-    /// Business-voucher helpers. Most methods close the service in finally, and the ones that do
-    /// not are noted below.
+    /// Business-voucher helpers. Each method closes the service in finally.
     /// </summary>
     public static class BusinessVoucherServiceHelper
     {
@@ -112,9 +111,14 @@ namespace Kingdee.K3.FIN.GL.ServiceHelper
         public static string CreateGLIniBalance(Context ctx, MakeGlIniBalanceInfor para)
         {
             var service = ServiceFactory.GetService<IBusinessVoucherService>(ctx);
-            // This call has no try/finally, so the service obtained here is never passed to
-            // CloseService.
-            return service.CreateGLIniBalance(ctx, para);
+            try
+            {
+                return service.CreateGLIniBalance(ctx, para);
+            }
+            finally
+            {
+                ServiceFactory.CloseService(service);
+            }
         }
 
         /// <summary>
@@ -159,58 +163,100 @@ namespace Kingdee.K3.FIN.GL.ServiceHelper
         public static bool CheckBizSysHaveIniBalance(Context ctx, string sysID, DateTime date, long acctSys, long acctOrg)
         {
             var service = ServiceFactory.GetService<IBusinessVoucherService>(ctx);
-            // sysID is upper-cased invariantly, so "fa" and "cb" match "FA" and "CB". A null sysID
-            // throws NullReferenceException here.
-            switch (sysID.ToUpperInvariant())
+            try
             {
-                // The numeric ids are compared as strings. "5" maps to AR, "6" to AP, "8" to CN
-                // and "22" to HS.
-                case "5":
-                    return service.CheckBizSysHaveIniBalance_AR(ctx, date, acctSys, acctOrg);
-                case "6":
-                    return service.CheckBizSysHaveIniBalance_AP(ctx, date, acctSys, acctOrg);
-                case "8":
-                    return service.CheckBizSysHaveIniBalance_CN(ctx, date, acctSys, acctOrg);
-                case "FA":
-                    return service.CheckBizSysHaveIniBalance_FA(ctx, date, acctSys, acctOrg);
-                case "22":
-                    return service.CheckBizSysHaveIniBalance_HS(ctx, date, acctSys, acctOrg);
-                case "CB":
-                    return service.CheckBizSysHaveIniBalance_CB(ctx, date, acctSys, acctOrg);
-            }
+                // sysID is upper-cased invariantly, so "fa" and "cb" match "FA" and "CB". A null
+                // sysID throws NullReferenceException here.
+                switch (sysID.ToUpperInvariant())
+                {
+                    // The numeric ids are compared as strings. "5" maps to AR, "6" to AP, "8" to CN
+                    // and "22" to HS.
+                    case "5":
+                        return service.CheckBizSysHaveIniBalance_AR(ctx, date, acctSys, acctOrg);
+                    case "6":
+                        return service.CheckBizSysHaveIniBalance_AP(ctx, date, acctSys, acctOrg);
+                    case "8":
+                        return service.CheckBizSysHaveIniBalance_CN(ctx, date, acctSys, acctOrg);
+                    case "FA":
+                        return service.CheckBizSysHaveIniBalance_FA(ctx, date, acctSys, acctOrg);
+                    case "22":
+                        return service.CheckBizSysHaveIniBalance_HS(ctx, date, acctSys, acctOrg);
+                    case "CB":
+                        return service.CheckBizSysHaveIniBalance_CB(ctx, date, acctSys, acctOrg);
+                }
 
-            // Any sysID not listed returns false, meaning no initial documents, rather than
-            // raising an error. The service opened above is not closed on any path.
-            return false;
+                // Any sysID not listed returns false, meaning no initial documents, rather than
+                // raising an error. The service is closed on every path.
+                return false;
+            }
+            finally
+            {
+                ServiceFactory.CloseService(service);
+            }
         }
 
         /// <summary>
-        /// The per-system variants below call the service directly and never close it.
+        /// The per-system variants below call their own check of the service directly.
         /// </summary>
         public static bool CheckBizSysHaveIniBalance_HS(Context ctx, DateTime date, long acctSys, long acctOrg)
         {
             var service = ServiceFactory.GetService<IBusinessVoucherService>(ctx);
-            return service.CheckBizSysHaveIniBalance_HS(ctx, date, acctSys, acctOrg);
+            try
+            {
+                return service.CheckBizSysHaveIniBalance_HS(ctx, date, acctSys, acctOrg);
+            }
+            finally
+            {
+                ServiceFactory.CloseService(service);
+            }
         }
         public static bool CheckBizSysHaveIniBalance_FA(Context ctx, DateTime date, long acctSys, long acctOrg)
         {
             var service = ServiceFactory.GetService<IBusinessVoucherService>(ctx);
-            return service.CheckBizSysHaveIniBalance_FA(ctx, date, acctSys, acctOrg);
+            try
+            {
+                return service.CheckBizSysHaveIniBalance_FA(ctx, date, acctSys, acctOrg);
+            }
+            finally
+            {
+                ServiceFactory.CloseService(service);
+            }
         }
         public static bool CheckBizSysHaveIniBalance_CN(Context ctx, DateTime date, long acctSys, long acctOrg)
         {
             var service = ServiceFactory.GetService<IBusinessVoucherService>(ctx);
-            return service.CheckBizSysHaveIniBalance_CN(ctx, date, acctSys, acctOrg);
+            try
+            {
+                return service.CheckBizSysHaveIniBalance_CN(ctx, date, acctSys, acctOrg);
+            }
+            finally
+            {
+                ServiceFactory.CloseService(service);
+            }
         }
         public static bool CheckBizSysHaveIniBalance_AP(Context ctx, DateTime date, long acctSys, long acctOrg)
         {
             var service = ServiceFactory.GetService<IBusinessVoucherService>(ctx);
-            return service.CheckBizSysHaveIniBalance_AP(ctx, date, acctSys, acctOrg);
+            try
+            {
+                return service.CheckBizSysHaveIniBalance_AP(ctx, date, acctSys, acctOrg);
+            }
+            finally
+            {
+                ServiceFactory.CloseService(service);
+            }
         }
         public static bool CheckBizSysHaveIniBalance_AR(Context ctx, DateTime date, long acctSys, long acctOrg)
         {
             var service = ServiceFactory.GetService<IBusinessVoucherService>(ctx);
-            return service.CheckBizSysHaveIniBalance_AR(ctx, date, acctSys, acctOrg);
+            try
+            {
+                return service.CheckBizSysHaveIniBalance_AR(ctx, date, acctSys, acctOrg);
+            }
+            finally
+            {
+                ServiceFactory.CloseService(service);
+            }
         }
     }
 }

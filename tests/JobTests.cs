@@ -78,6 +78,14 @@ namespace Kingdee.K3.FIN.GL.ServiceHelper.Tests
         public void BusinessVoucher()
         {
             Job.Check<IBusinessVoucherService>("GetSubSysClass", new DynamicObjectCollection(), ctx => BusinessVoucherServiceHelper.GetSubSysClass(ctx, "AR_Bill"), "AR_Bill");
+            MakeGlIniBalanceInfor para = new MakeGlIniBalanceInfor();
+            Job.Check<IBusinessVoucherService>("CreateGLIniBalance", "", ctx => BusinessVoucherServiceHelper.CreateGLIniBalance(ctx, para), para);
+            DateTime date = new DateTime(2026, 1, 1);
+            Job.Check<IBusinessVoucherService>("CheckBizSysHaveIniBalance_HS", true, ctx => BusinessVoucherServiceHelper.CheckBizSysHaveIniBalance_HS(ctx, date, 3, 4), date, 3L, 4L);
+            Job.Check<IBusinessVoucherService>("CheckBizSysHaveIniBalance_FA", true, ctx => BusinessVoucherServiceHelper.CheckBizSysHaveIniBalance_FA(ctx, date, 3, 4), date, 3L, 4L);
+            Job.Check<IBusinessVoucherService>("CheckBizSysHaveIniBalance_CN", true, ctx => BusinessVoucherServiceHelper.CheckBizSysHaveIniBalance_CN(ctx, date, 3, 4), date, 3L, 4L);
+            Job.Check<IBusinessVoucherService>("CheckBizSysHaveIniBalance_AP", true, ctx => BusinessVoucherServiceHelper.CheckBizSysHaveIniBalance_AP(ctx, date, 3, 4), date, 3L, 4L);
+            Job.Check<IBusinessVoucherService>("CheckBizSysHaveIniBalance_AR", true, ctx => BusinessVoucherServiceHelper.CheckBizSysHaveIniBalance_AR(ctx, date, 3, 4), date, 3L, 4L);
         }
 
         [Fact]

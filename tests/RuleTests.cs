@@ -76,6 +76,7 @@ namespace Kingdee.K3.FIN.GL.ServiceHelper.Tests
             ApplicationServer.Call call = Assert.Single(ApplicationServer.Log(ctx.DBId));
             Assert.Equal(member, call.Member);
             Assert.Equal(new object[] { ctx, date, 3L, 4L }, call.Args);
+            Assert.True(call.Closed);
         }
 
         [Fact]
