@@ -18,9 +18,9 @@ namespace Kingdee.K3.FIN.GL.ServiceHelper.Tests
     {
         private readonly Context ctx = Job.NewContext();
 
-        private List<long> Marked()
+        private static List<long> Marked(Context context)
         {
-            return CacheUtil.GetCache(ctx.DBId, "GL", "CurrentClosingBookList") as List<long>;
+            return CacheUtil.GetCache(context.DBId, "GL", "CurrentClosingBookList") as List<long>;
         }
 
         [Fact]
@@ -39,7 +39,7 @@ namespace Kingdee.K3.FIN.GL.ServiceHelper.Tests
             Assert.False(result.IsSuccess);
             Assert.Contains("BOOK-7", Assert.Single(result.ValidationErrors).Message);
             Assert.DoesNotContain(ApplicationServer.Log(ctx.DBId), call => call.Member == "ClosingAccount");
-            Assert.Equal(new List<long> { 7, 8 }, Marked());
+            Assert.Equal(new List<long> { 7, 8 }, Marked(ctx));
         }
 
         [Fact]
@@ -50,17 +50,17 @@ namespace Kingdee.K3.FIN.GL.ServiceHelper.Tests
             List<long> markedDuringClose = null;
             ApplicationServer.Answer<IClosingAccountService>(ctx.DBId, "ClosingAccount", args =>
             {
-                markedDuringClose = new List<long>(Marked());
+                markedDuringClose = new List<long>(Marked(ctx));
                 return closed;
             });
 
             Assert.Same(closed, ClosingAccountServiceHelper.ClosingAccount(ctx, 7, new CloseBookCheckParams()));
             Assert.Equal(new List<long> { 8, 7 }, markedDuringClose);
-            Assert.Equal(new List<long> { 8 }, Marked());
+            Assert.Equal(new List<long> { 8 }, Marked(ctx));
 
             ApplicationServer.Answer<IClosingAccountService>(ctx.DBId, "ClosingAccount", args => throw new TimeoutException());
             Assert.Throws<TimeoutException>(() => ClosingAccountServiceHelper.ClosingAccount(ctx, 7, new CloseBookCheckParams()));
-            Assert.Equal(new List<long> { 8 }, Marked());
+            Assert.Equal(new List<long> { 8 }, Marked(ctx));
             Assert.All(ApplicationServer.Log(ctx.DBId), call => Assert.True(call.Closed));
         }
 
@@ -91,13 +91,13 @@ namespace Kingdee.K3.FIN.GL.ServiceHelper.Tests
                 threads.ForEach(thread => thread.Start());
 
                 Assert.True(started.Wait(TimeSpan.FromSeconds(10)));
-                List<long> marked = new List<long>(CacheUtil.GetCache(roundCtx.DBId, "GL", "CurrentClosingBookList") as List<long>);
+                List<long> marked = new List<long>(Marked(roundCtx));
                 release.Set();
                 threads.ForEach(thread => thread.Join());
 
                 Assert.Equal(Enumerable.Range(0, 8).Select(i => (long)i), marked.OrderBy(id => id));
                 Assert.Equal(8, ApplicationServer.Log(roundCtx.DBId).Count(call => call.Member == "ClosingAccount"));
-                Assert.Empty(CacheUtil.GetCache(roundCtx.DBId, "GL", "CurrentClosingBookList") as List<long>);
+                Assert.Empty(Marked(roundCtx));
             }
         }
     }

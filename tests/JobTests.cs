@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Data;
+using Kingdee.BOS;
 using Kingdee.BOS.Core.DynamicForm;
 using Kingdee.BOS.Orm.DataEntity;
 using Kingdee.K3.FIN.Contracts;
@@ -81,11 +82,11 @@ namespace Kingdee.K3.FIN.GL.ServiceHelper.Tests
             MakeGlIniBalanceInfor para = new MakeGlIniBalanceInfor();
             Job.Check<IBusinessVoucherService>("CreateGLIniBalance", "", ctx => BusinessVoucherServiceHelper.CreateGLIniBalance(ctx, para), para);
             DateTime date = new DateTime(2026, 1, 1);
-            Job.Check<IBusinessVoucherService>("CheckBizSysHaveIniBalance_HS", true, ctx => BusinessVoucherServiceHelper.CheckBizSysHaveIniBalance_HS(ctx, date, 3, 4), date, 3L, 4L);
-            Job.Check<IBusinessVoucherService>("CheckBizSysHaveIniBalance_FA", true, ctx => BusinessVoucherServiceHelper.CheckBizSysHaveIniBalance_FA(ctx, date, 3, 4), date, 3L, 4L);
-            Job.Check<IBusinessVoucherService>("CheckBizSysHaveIniBalance_CN", true, ctx => BusinessVoucherServiceHelper.CheckBizSysHaveIniBalance_CN(ctx, date, 3, 4), date, 3L, 4L);
-            Job.Check<IBusinessVoucherService>("CheckBizSysHaveIniBalance_AP", true, ctx => BusinessVoucherServiceHelper.CheckBizSysHaveIniBalance_AP(ctx, date, 3, 4), date, 3L, 4L);
-            Job.Check<IBusinessVoucherService>("CheckBizSysHaveIniBalance_AR", true, ctx => BusinessVoucherServiceHelper.CheckBizSysHaveIniBalance_AR(ctx, date, 3, 4), date, 3L, 4L);
+            Func<Context, DateTime, long, long, bool>[] variants = { BusinessVoucherServiceHelper.CheckBizSysHaveIniBalance_HS, BusinessVoucherServiceHelper.CheckBizSysHaveIniBalance_FA, BusinessVoucherServiceHelper.CheckBizSysHaveIniBalance_CN, BusinessVoucherServiceHelper.CheckBizSysHaveIniBalance_AP, BusinessVoucherServiceHelper.CheckBizSysHaveIniBalance_AR };
+            foreach (Func<Context, DateTime, long, long, bool> variant in variants)
+            {
+                Job.Check<IBusinessVoucherService>(variant.Method.Name, true, ctx => variant(ctx, date, 3, 4), date, 3L, 4L);
+            }
         }
 
         [Fact]
