@@ -35,7 +35,7 @@ namespace Kingdee.K3.FIN.GL.ServiceHelper
             }
             finally
             {
-                ServiceFactory.CloseService(service); ;
+                ServiceFactory.CloseService(service);
             }
         }
 
@@ -63,7 +63,7 @@ namespace Kingdee.K3.FIN.GL.ServiceHelper
             }
             finally
             {
-                ServiceFactory.CloseService(service); ;
+                ServiceFactory.CloseService(service);
             }
         }
 
@@ -88,7 +88,7 @@ namespace Kingdee.K3.FIN.GL.ServiceHelper
             }
             finally
             {
-                ServiceFactory.CloseService(service); ;
+                ServiceFactory.CloseService(service);
             }
         }
     }

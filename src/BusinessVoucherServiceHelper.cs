@@ -27,7 +27,7 @@ namespace Kingdee.K3.FIN.GL.ServiceHelper
             }
             finally
             {
-                ServiceFactory.CloseService(service); ;
+                ServiceFactory.CloseService(service);
             }
         }
 
@@ -44,7 +44,7 @@ namespace Kingdee.K3.FIN.GL.ServiceHelper
             }
             finally
             {
-                ServiceFactory.CloseService(service); ;
+                ServiceFactory.CloseService(service);
             }
         }
 

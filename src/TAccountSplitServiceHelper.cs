@@ -34,7 +34,7 @@ namespace Kingdee.K3.FIN.GL.ServiceHelper
             }
             finally
             {
-                ServiceFactory.CloseService((object)service);
+                ServiceFactory.CloseService(service);
             }
         }
 
@@ -55,7 +55,7 @@ namespace Kingdee.K3.FIN.GL.ServiceHelper
             }
             finally
             {
-                ServiceFactory.CloseService((object)service);
+                ServiceFactory.CloseService(service);
             }
         }
 
@@ -75,7 +75,7 @@ namespace Kingdee.K3.FIN.GL.ServiceHelper
             }
             finally
             {
-                ServiceFactory.CloseService((object)service);
+                ServiceFactory.CloseService(service);
             }
         }
 
@@ -94,7 +94,7 @@ namespace Kingdee.K3.FIN.GL.ServiceHelper
             }
             finally
             {
-                ServiceFactory.CloseService((object)service);
+                ServiceFactory.CloseService(service);
             }
         }
 
@@ -114,7 +114,7 @@ namespace Kingdee.K3.FIN.GL.ServiceHelper
             }
             finally
             {
-                ServiceFactory.CloseService((object)service);
+                ServiceFactory.CloseService(service);
             }
         }
 
@@ -135,7 +135,7 @@ namespace Kingdee.K3.FIN.GL.ServiceHelper
             }
             finally
             {
-                ServiceFactory.CloseService((object)service);
+                ServiceFactory.CloseService(service);
             }
         }
 
@@ -157,7 +157,7 @@ namespace Kingdee.K3.FIN.GL.ServiceHelper
             }
             finally
             {
-                ServiceFactory.CloseService((object)service);
+                ServiceFactory.CloseService(service);
             }
         }
 
@@ -177,7 +177,7 @@ namespace Kingdee.K3.FIN.GL.ServiceHelper
             }
             finally
             {
-                ServiceFactory.CloseService((object)service);
+                ServiceFactory.CloseService(service);
             }
         }
 
@@ -197,7 +197,7 @@ namespace Kingdee.K3.FIN.GL.ServiceHelper
             }
             finally
             {
-                ServiceFactory.CloseService((object)service);
+                ServiceFactory.CloseService(service);
             }
         }
 
@@ -218,7 +218,7 @@ namespace Kingdee.K3.FIN.GL.ServiceHelper
             }
             finally
             {
-                ServiceFactory.CloseService((object)service);
+                ServiceFactory.CloseService(service);
             }
         }
 
@@ -239,7 +239,7 @@ namespace Kingdee.K3.FIN.GL.ServiceHelper
             }
             finally
             {
-                ServiceFactory.CloseService((object)service);
+                ServiceFactory.CloseService(service);
             }
         }
 
@@ -260,7 +260,7 @@ namespace Kingdee.K3.FIN.GL.ServiceHelper
             }
             finally
             {
-                ServiceFactory.CloseService((object)service);
+                ServiceFactory.CloseService(service);
             }
         }
 
@@ -280,7 +280,7 @@ namespace Kingdee.K3.FIN.GL.ServiceHelper
             }
             finally
             {
-                ServiceFactory.CloseService((object)service);
+                ServiceFactory.CloseService(service);
             }
         }
 
@@ -300,7 +300,7 @@ namespace Kingdee.K3.FIN.GL.ServiceHelper
             }
             finally
             {
-                ServiceFactory.CloseService((object)service);
+                ServiceFactory.CloseService(service);
             }
         }
 
