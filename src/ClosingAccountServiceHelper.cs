@@ -77,10 +77,10 @@ namespace Kingdee.K3.FIN.GL.ServiceHelper
             // acctBookIDs stays null unless the cache already holds a list. That lets the later
             // null check create a fresh one.
             List<long> acctBookIDs = null;
-            // flag turns true only once this book has been registered in the cache, so the finally
-            // block unregisters only what this call added. A rejected duplicate therefore never
-            // removes the other run's entry.
-            bool flag = false;
+            // bookRegistered turns true only once this book has been registered in the cache, so
+            // the finally block unregisters only what this call added. A rejected duplicate
+            // therefore never removes the other run's entry.
+            bool bookRegistered = false;
             IClosingAccountService service = ServiceFactory.GetService<IClosingAccountService>(ctx);
             try
             {
@@ -127,7 +127,7 @@ namespace Kingdee.K3.FIN.GL.ServiceHelper
                     // and write steps run under one lock, so two concurrent calls cannot both pass.
                     CacheUtil.ClearCache(ctx.DBId, "GL", cacheTableName);
                     CacheUtil.SetCache(ctx.DBId, "GL", cacheTableName, acctBookIDs);
-                    flag = true;
+                    bookRegistered = true;
                 }
 
                 // The close runs only after the book is registered. Its result is returned after
@@ -136,7 +136,7 @@ namespace Kingdee.K3.FIN.GL.ServiceHelper
             }
             finally
             {
-                if (flag)
+                if (bookRegistered)
                 {
                     lock (closingBookListLock)
                     {
